@@ -53,8 +53,9 @@ namespace BelvaVio
             // asynchronously, the script cannot block on a full output buffer.
             processStartInfo.RedirectStandardInput = true;
 
-            processStartInfo.FileName = fileName;
-            processStartInfo.Arguments = Arguments;
+            // A batch file is run through the command interpreter, as Windows itself runs one.
+            processStartInfo.FileName = "cmd.exe";
+            processStartInfo.Arguments = "/c \"" + fileName + "\" " + Arguments;
 
             Process process = new Process();
             process.StartInfo = processStartInfo;

@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace BelvaVio
+{
+    public partial class Dashboard : UserControl
+    {
+        public Dashboard()
+        {
+            InitializeComponent();
+        }
+    }
+}
