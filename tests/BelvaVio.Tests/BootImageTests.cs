@@ -16,6 +16,7 @@ namespace BelvaVio.Tests
         private readonly string images = TestFiles.NewFolder();
         private readonly string workingDir = TestFiles.NewFolder();
         private readonly List<string> output = new List<string>();
+        private DataReceivedEventHandler handler;
 
         public void Dispose()
         {
@@ -60,8 +61,6 @@ namespace BelvaVio.Tests
                 Assert.True(streamsClosed.Wait(TimeSpan.FromSeconds(60)), "the script did not end");
             }
         }
-
-        private DataReceivedEventHandler handler;
 
         private ExecuteBoot NewExecuteBoot(string dirKernel)
         {
