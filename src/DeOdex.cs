@@ -48,6 +48,7 @@ namespace BelvaVio
                 {
                     ShowErrorMessage("Deodext tool support Android Lollipop or more", "Not support");
                     textBox_dir.Text = "";
+                    ROM_PATH = string.Empty;
                 }
             }
         }
@@ -100,6 +101,7 @@ namespace BelvaVio
             string line;
             string sdk_length = null;
             string sdk_archit = null;
+            System.IO.StreamReader file = null;
             if (!new FileInfo(ROM_PATH + "\\build.prop").Exists)
                 ShowErrorMessage("Please select system folder", "Fail system folder");
             else
@@ -113,7 +115,7 @@ namespace BelvaVio
                     else
                         sdk_archit = "Architecture 32 Bit";
 
-                    System.IO.StreamReader file = new System.IO.StreamReader(ROM_PATH + "/build.prop");
+                    file = new System.IO.StreamReader(ROM_PATH + "/build.prop");
                     while ((line = file.ReadLine()) != null)
                     {
                         // Substring(18) skips "ro.board.platform=" (17 characters plus '='). For
@@ -122,8 +124,9 @@ namespace BelvaVio
                         if (line.StartsWith("ro.board.platform"))
                             cpu.Text = "Chipset              : " + line.Substring(18).ToUpper();
 
+                        // Substring(21) skips "ro.mediatek.platform=".
                         if (line.StartsWith("ro.mediatek.platform"))
-                            cpu.Text = "Chipset              : " + line.Substring(18).ToUpper();
+                            cpu.Text = "Chipset              : " + line.Substring(21).ToUpper();
 
                         // Substring(21) skips "ro.build.version.sdk=". For example,
                         // "ro.build.version.sdk=22" gives "22".
@@ -135,8 +138,8 @@ namespace BelvaVio
                             rom.Text = "ROM                   : " + line.Substring(17);
 
                         // int.Parse throws on a non-numeric value. The catch below then logs it,
-                        // and the method returns whatever SDK_VERSION held at that point, 0 if
-                        // nothing had been parsed yet.
+                        // the finally closes the file, and the method returns whatever SDK_VERSION
+                        // held at that point, 0 if nothing had been parsed yet.
                         if (line.StartsWith("ro.build.version.sdk"))
                             SDK_VERSION = int.Parse(line.Substring(21));
 
@@ -145,18 +148,23 @@ namespace BelvaVio
                     file.Close();
 
                     //check support file exist or not.
-                    if (di_SysApps != null && di_SysApps.Exists) checkBox_app.Enabled = true; else checkBox_app.Enabled = true;
-                    if (di_SysApps != null && di_SysApps.Exists) checkBox_priv_app.Enabled = true; else checkBox_priv_app.Enabled = true;
-                    if (di_SysApps != null && di_SysApps.Exists) check_framework.Enabled = true; else check_framework.Enabled = true;
+                    if (Directory.Exists(ROM_PATH + "\\app")) checkBox_app.Enabled = true; else checkBox_app.Enabled = false;
+                    if (Directory.Exists(ROM_PATH + "\\priv-app")) checkBox_priv_app.Enabled = true; else checkBox_priv_app.Enabled = false;
+                    if (Directory.Exists(ROM_PATH + "\\framework")) check_framework.Enabled = true; else check_framework.Enabled = false;
 
-                    if (di_SysApps != null && di_SysApps.Exists) checkBox_app.Checked = true; else checkBox_app.Checked = true;
-                    if (di_SysApps != null && di_SysApps.Exists) checkBox_priv_app.Checked = true; else checkBox_priv_app.Checked = true;
-                    if (di_SysApps != null && di_SysApps.Exists) check_framework.Checked = true; else check_framework.Checked = true;
+                    if (Directory.Exists(ROM_PATH + "\\app")) checkBox_app.Checked = true; else checkBox_app.Checked = false;
+                    if (Directory.Exists(ROM_PATH + "\\priv-app")) checkBox_priv_app.Checked = true; else checkBox_priv_app.Checked = false;
+                    if (Directory.Exists(ROM_PATH + "\\framework")) check_framework.Checked = true; else check_framework.Checked = false;
 
                 }
                 catch (Exception ex)
                 {
                     Logger.LogException(ex.Message, ex.StackTrace);
+                }
+                finally
+                {
+                    if (file != null)
+                        file.Close();
                 }
             }
             return SDK_VERSION;
@@ -228,6 +236,10 @@ namespace BelvaVio
                                 UpdateUILog("64-bit Rom Detected");
                                 // DecodeBootOat reads this flag to choose which boot.oat to copy.
                                 GlobalVariables.isRom64Bit = true;
+                            }
+                            else
+                            {
+                                GlobalVariables.isRom64Bit = false;
                             }
 
                             if (di_SysApps.Exists)   //App Folder Exists
@@ -558,12 +570,18 @@ namespace BelvaVio
 
         /// <summary>
         /// Raised on the UI thread, so the controls can be touched directly. Order: re-enable
-        /// input, delete the working folder without recreating it, then write the log.
+        /// input, delete the working folder without recreating it, log and show an exception that
+        /// ended the run, then write the log.
         /// </summary>
         private void backgroundDeOdexWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             EnableControls(true);
             CleanWorkingDirectory(true);
+            if (e.Error != null)
+            {
+                Logger.LogException(e.Error.Message, e.Error.StackTrace);
+                ShowErrorMessage(e.Error.Message, "Deodexing Failed");
+            }
             Logger.WriteLog();
             this.Invoke(new Action(() => progressBar1.Value = 0)); //Thread Safe
         }

@@ -32,11 +32,10 @@ namespace BelvaVio
                             bool compressStatus = SevenZipUtility.CompressDeodexedApk(appDirectory.Name);
                             if(compressStatus)
                             {
-                                // Zipalign and move both run before either result is checked, so
-                                // the app is moved even when zipalign fails. Either failure gives
-                                // code 5.
+                                // The app is moved only when zipalign succeeds. Either failure
+                                // gives code 5.
                                 bool zipAlignStatus = ZipAlignUtility.ZipAlignApk(appDirectory.Name);
-                                bool moveAppStatus = FileOperations.MoveDeodexedApp(appDirectory);
+                                bool moveAppStatus = zipAlignStatus && FileOperations.MoveDeodexedApp(appDirectory);
                                 if(zipAlignStatus && moveAppStatus)
                                 {
                                     deodexStatus = 0;
@@ -103,7 +102,7 @@ namespace BelvaVio
                             if (compressStatus)
                             {
                                 bool zipAlignStatus = ZipAlignUtility.ZipAlignApk(file_name);
-                                bool moveAppStatus = FileOperations.MoveDeodexedFrameworkApp(frameworkApp,file_name);
+                                bool moveAppStatus = zipAlignStatus && FileOperations.MoveDeodexedFrameworkApp(frameworkApp,file_name);
                                 if (zipAlignStatus && moveAppStatus)
                                 {
                                     deodexStatus = 0;

@@ -66,6 +66,8 @@ namespace BelvaVio
 
             process.BeginOutputReadLine();
             process.BeginErrorReadLine();
+            // Released once the script has ended and both of its streams are read to the end.
+            process.Exited += (sender, e) => { process.WaitForExit(); process.Dispose(); };
 
         }
 

@@ -61,6 +61,8 @@ namespace BelvaVio
 
             process.BeginOutputReadLine();
             process.BeginErrorReadLine();
+            // Released once the script has ended and both of its streams are read to the end.
+            process.Exited += (sender, e) => { process.WaitForExit(); process.Dispose(); };
 
         }
 

@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using ProcessUtilities;
 using Xunit;
 
@@ -33,15 +36,114 @@ namespace BelvaVio.Tests
         }
 
         /// <summary>
-        /// app\&lt;name&gt;\&lt;name&gt;.apk with its odex in arm.
+        /// app\&lt;name&gt;\&lt;name&gt;.apk of the rom folder with its odex in arm.
         /// </summary>
-        private string MakeApp(string name, byte[] odex)
+        private static string MakeApp(string rom, string name, byte[] odex)
         {
-            string app = Path.Combine(system, "app", name);
+            string app = Path.Combine(rom, "app", name);
             Directory.CreateDirectory(Path.Combine(app, "arm"));
             TestFiles.Zip(Path.Combine(app, name + ".apk"));
             File.WriteAllBytes(Path.Combine(app, "arm", name + ".odex"), odex);
             return app;
+        }
+
+        /// <summary>
+        /// A system folder named name: build.prop with the sdk, boot.oat in framework\&lt;arch&gt; and
+        /// the odexed app Calc.
+        /// </summary>
+        private string MakeRom(string name, string arch, int sdk)
+        {
+            string rom = Path.Combine(system, name);
+            Directory.CreateDirectory(Path.Combine(rom, "framework", arch));
+            File.WriteAllText(Path.Combine(rom, "build.prop"), "ro.build.version.sdk=" + sdk + "\nro.product.model=" + name + "\n");
+            File.WriteAllBytes(Path.Combine(rom, "framework", arch, "boot.oat"),
+                TestFiles.Oat(DexAt("/system/framework/framework.jar", TestFiles.Dex("framework code"))));
+            MakeApp(rom, "Calc", TestFiles.Oat(DexAt("/system/app/Calc/Calc.apk", TestFiles.Dex("Calc code"))));
+            return rom;
+        }
+
+        private static byte[] CalcDex(string rom)
+        {
+            return TestFiles.ReadEntry(Path.Combine(rom, "app", "Calc", "Calc.apk"), "classes.dex");
+        }
+
+        /// <summary>
+        /// Clicks a button of the Deodex page and waits for the run it starts. The folder dialog
+        /// answers folder; each message box is closed and its title added to titles.
+        /// </summary>
+        private static void Click(Form1 form, string button, string folder, List<string> titles)
+        {
+            HashSet<Form> answered = new HashSet<Form>();
+            using (Timer timer = new Timer())
+            {
+                timer.Interval = 100;
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Visible && answered.Add(f)).ToList())
+                    {
+                        if (dialog.GetType().Name == "DialogForm")
+                        {
+                            var owner = dialog.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic);
+                            ((FolderBrowserDialog)owner.GetValue(dialog)).SelectedPath = folder;
+                            dialog.DialogResult = DialogResult.OK;
+                        }
+                        else
+                        {
+                            lock (titles)
+                                titles.Add(dialog.Text);
+                            dialog.BeginInvoke(new Action(dialog.Close));
+                        }
+                    }
+                };
+                timer.Start();
+                Control start = form.Controls.Find("btn_start_deodex", true)[0];
+                ((Button)form.Controls.Find(button, true)[0]).PerformClick();
+                DateTime end = DateTime.Now.AddSeconds(60);
+                while (!start.Enabled && DateTime.Now < end)
+                    Application.DoEvents();
+                Assert.True(start.Enabled, "the run did not end");
+            }
+        }
+
+        private static Form1 ShowDeodexPage()
+        {
+            Form1 form = new Form1();
+            form.Show();
+            ((Button)form.Controls.Find("btn_deodex", true)[0]).PerformClick();
+            return form;
+        }
+
+        [Fact]
+        public void RomFolderThatFailsTheSdkCheckIsNotDeodexedNorThePreviousOne()
+        {
+            string lollipop = MakeRom("lollipop", "arm", 22);
+            string kitkat = MakeRom("kitkat", "arm", 19);
+            List<string> titles = new List<string>();
+            using (Form1 form = ShowDeodexPage())
+            {
+                Click(form, "btn_select_dir", lollipop, titles);
+                Click(form, "btn_select_dir", kitkat, titles);
+                Click(form, "btn_start_deodex", null, titles);
+            }
+
+            Assert.Equal(new[] { "Not support", "Error" }, titles);
+            Assert.Null(CalcDex(lollipop));
+            Assert.Null(CalcDex(kitkat));
+        }
+
+        [Fact]
+        public void RomOf32BitAfterOneOf64BitIsDeodexedWithItsOwnBootOat()
+        {
+            List<string> titles = new List<string>();
+            using (Form1 form = ShowDeodexPage())
+            {
+                foreach (string rom in new[] { MakeRom("rom64", "arm64", 22), MakeRom("rom32", "arm", 22) })
+                {
+                    Click(form, "btn_select_dir", rom, titles);
+                    Click(form, "btn_start_deodex", null, titles);
+                    Assert.NotNull(CalcDex(rom));
+                }
+            }
         }
 
         private static void AssertAligned(string zipPath)
@@ -54,7 +156,7 @@ namespace BelvaVio.Tests
         public void AppOdexBecomesClassesDexOfTheAlignedApk()
         {
             byte[] dex = TestFiles.Dex("Calc code", 3);
-            string app = MakeApp("Calc", TestFiles.Oat(DexAt("/system/app/Calc/Calc.apk", dex)));
+            string app = MakeApp(system, "Calc", TestFiles.Oat(DexAt("/system/app/Calc/Calc.apk", dex)));
             Directory.CreateDirectory(Path.Combine(system, "app", "Deodexed"));
 
             var apps = FileOperations.GetAllApps(new DirectoryInfo(Path.Combine(system, "app")));
@@ -125,7 +227,7 @@ namespace BelvaVio.Tests
         [Fact]
         public void FailingStepGivesItsCodeAndLeavesTheAppAlone()
         {
-            string app = MakeApp("Broken", new byte[64]);
+            string app = MakeApp(system, "Broken", new byte[64]);
             Assert.Equal(3, DeOdexer.DeodexApp(new DirectoryInfo(app)));
             Assert.Equal("Oat2Dex Conversion Failed", DeOdexer.GetDeodexMessage(3));
             Assert.Null(TestFiles.ReadEntry(Path.Combine(app, "Broken.apk"), "classes.dex"));

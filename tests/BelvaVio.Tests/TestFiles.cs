@@ -3,6 +3,10 @@ using System.Diagnostics;
 using System.IO;
 using System.IO.Compression;
 using System.Text;
+using Xunit;
+
+// The tests that show windows would share Mono's WinForms from two threads.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace BelvaVio.Tests
 {
