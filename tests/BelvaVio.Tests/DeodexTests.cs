@@ -89,8 +89,7 @@ namespace BelvaVio.Tests
                         }
                         else
                         {
-                            lock (titles)
-                                titles.Add(dialog.Text);
+                            titles.Add(dialog.Text);
                             dialog.BeginInvoke(new Action(dialog.Close));
                         }
                     }
