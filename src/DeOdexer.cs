@@ -84,7 +84,7 @@ namespace BelvaVio
             // Drops the last four characters of the first file's name, so "services.jar" gives
             // "services". An empty array throws here, and a name shorter than four characters
             // throws too.
-            string file_name = (frameworkApp[0].Name).Substring(0, (frameworkApp[0].Name.Length) - 4);
+            string file_name = frameworkApp[0].Name.Substring(0, frameworkApp[0].Name.Length - 4);
 
             bool copyStatus = FileOperations.CopyFrameworkAppToWorkingDirectory(frameworkApp);
             if (copyStatus)
@@ -148,7 +148,7 @@ namespace BelvaVio
         public static int DeodexBootFrameworkApp(FileInfo[] frameworkApp)
         {
             int deodexStatus = -1;
-            string file_name = frameworkApp[0].Name.Substring(0, (frameworkApp[0].Name.Length) - 4);
+            string file_name = frameworkApp[0].Name.Substring(0, frameworkApp[0].Name.Length - 4);
 
             bool copyStatus = FileOperations.CopyFrameworkAppToWorkingDirectory(frameworkApp);
             if (copyStatus)
@@ -192,7 +192,7 @@ namespace BelvaVio
         public static int DeodexClasses2(FileInfo[] frameworkApp)
         {
             int deodexStatus = -1;
-            string file_name = frameworkApp[0].Name.Substring(0, (frameworkApp[0].Name.Length) - 4);
+            string file_name = frameworkApp[0].Name.Substring(0, frameworkApp[0].Name.Length - 4);
 
             bool copyStatus = FileOperations.CopyFrameworkAppToWorkingDirectory(frameworkApp);
             if (copyStatus)
