@@ -386,8 +386,8 @@ namespace BelvaVio
 
         private void DeOdexPrivateApps()
         {
-            var sysAPP = new DirectoryInfo(ROM_PATH + "\\priv-app");
-            List<DirectoryInfo> SysPrivApp = FileOperations.GetAllApps(sysAPP);
+            var sysPrivAppDir = new DirectoryInfo(ROM_PATH + "\\priv-app");
+            List<DirectoryInfo> SysPrivApp = FileOperations.GetAllApps(sysPrivAppDir);
             DeodexApps(SysPrivApp, "Private");
         }
 
@@ -474,13 +474,13 @@ namespace BelvaVio
                 UpdateUILog(string.Format("Deodexing {0} Apps", AppTypeLabel));
                 UpdateUILog(string.Empty);
 
-                foreach (var app_name in AppList)
+                foreach (var appDirectory in AppList)
                 {
-                    int deodexCode = DeOdexer.DeodexApp(app_name);
+                    int deodexCode = DeOdexer.DeodexApp(appDirectory);
 
                     if (deodexCode == 0)
                     {
-                        UpdateUILog(string.Format("{0} of {1} - {2} => SUCCESS", appCounter, AppList.Count, app_name.Name));
+                        UpdateUILog(string.Format("{0} of {1} - {2} => SUCCESS", appCounter, AppList.Count, appDirectory.Name));
 
                         // Maximum is set before Value because ProgressBar throws when Value
                         // exceeds Maximum. The bar only moves on success, so a failure leaves it
@@ -493,11 +493,11 @@ namespace BelvaVio
                     else
                     {
                         deodexFailReason = DeOdexer.GetDeodexMessage(deodexCode);
-                        UpdateUILog(string.Format("{0} of {1} - {2} => FAILED - {3}", appCounter, AppList.Count, app_name.Name, deodexFailReason));
+                        UpdateUILog(string.Format("{0} of {1} - {2} => FAILED - {3}", appCounter, AppList.Count, appDirectory.Name, deodexFailReason));
                     }
 
                     appCounter++;
-                    FileOperations.CleanWorkingFolderAppDirectory(app_name.Name);
+                    FileOperations.CleanWorkingFolderAppDirectory(appDirectory.Name);
                 }
 
 
@@ -508,13 +508,13 @@ namespace BelvaVio
         {
             int appCounter = 1;
             string deodexFailReason = string.Empty;
-            foreach (var app_name in FrameworkApps)
+            foreach (var appFiles in FrameworkApps)
             {
                 // Element 0 is the archive whose name gives the label. Removing the last 4
                 // characters turns "services.jar" into "services", which assumes a 4-character
                 // extension such as ".jar".
-                string appName = app_name[0].Name.Substring(0, app_name[0].Name.Length - 4);
-                int deodexCode = DeOdexer.DeodexFrameworkApp(app_name);
+                string appName = appFiles[0].Name.Substring(0, appFiles[0].Name.Length - 4);
+                int deodexCode = DeOdexer.DeodexFrameworkApp(appFiles);
 
                 if (deodexCode == 0)
                 {
@@ -537,12 +537,12 @@ namespace BelvaVio
         private void DeodexBootFrameworkApp(List<FileInfo[]> FrameworkApps)
         {
             int appCounter = 1;
-            foreach (var app_name in FrameworkApps)
+            foreach (var appFiles in FrameworkApps)
             {
                 // Same naming rule as DeodexFrameworkApp: the last 4 characters of element 0's
                 // name are removed.
-                string appName = app_name[0].Name.Substring(0, app_name[0].Name.Length - 4);
-                int deodexCode = DeOdexer.DeodexBootFrameworkApp(app_name);
+                string appName = appFiles[0].Name.Substring(0, appFiles[0].Name.Length - 4);
+                int deodexCode = DeOdexer.DeodexBootFrameworkApp(appFiles);
 
                 if (deodexCode == 0)
                 {
