@@ -97,9 +97,8 @@ namespace BelvaVio
         {
 
 
-            int build_prop_line = 0, SDK_VERSION = 0;
+            int SDK_VERSION = 0;
             string line;
-            string sdk_length = null;
             string sdk_archit = null;
             System.IO.StreamReader file = null;
             if (!new FileInfo(ROM_PATH + "\\build.prop").Exists)
@@ -131,7 +130,7 @@ namespace BelvaVio
                         // Substring(21) skips "ro.build.version.sdk=". For example,
                         // "ro.build.version.sdk=22" gives "22".
                         if (line.StartsWith("ro.build.version.sdk"))
-                            sdk.Text = "Android SDK    : " + line.Substring(21) + sdk_length + " " + sdk_archit;
+                            sdk.Text = "Android SDK    : " + line.Substring(21) + " " + sdk_archit;
 
                         // Substring(17) skips "ro.product.model=".
                         if (line.StartsWith("ro.product.model"))
@@ -142,8 +141,6 @@ namespace BelvaVio
                         // held at that point, 0 if nothing had been parsed yet.
                         if (line.StartsWith("ro.build.version.sdk"))
                             SDK_VERSION = int.Parse(line.Substring(21));
-
-                        ++build_prop_line;
                     }
                     file.Close();
 
@@ -448,7 +445,7 @@ namespace BelvaVio
 
                 if (deodexCode == 0)
                 {
-                    UpdateUILog(string.Format("Deodexing Classes2 => SUCCESS"));
+                    UpdateUILog("Deodexing Classes2 => SUCCESS");
                 }
                 else
                 {
