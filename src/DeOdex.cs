@@ -78,19 +78,19 @@ namespace BelvaVio
         }
 
 
-        private void EnableControls(bool v)
+        private void EnableControls(bool enable)
         {
-            if (v == true)
+            if (enable == true)
                 Cursor.Current = Cursors.Default;
             else
                 Cursor.Current = Cursors.WaitCursor;
 
-            btn_select_dir.Enabled = v;
-            btn_start_deodex.Enabled = v;
-            checkBox_app.Enabled = v;
-            checkBox_priv_app.Enabled = v;
-            check_framework.Enabled = v;
-            button1.Enabled = v;
+            btn_select_dir.Enabled = enable;
+            btn_start_deodex.Enabled = enable;
+            checkBox_app.Enabled = enable;
+            checkBox_priv_app.Enabled = enable;
+            check_framework.Enabled = enable;
+            button1.Enabled = enable;
         }
 
         private int getSDK_Version(string path)
